@@ -1,0 +1,109 @@
+using UnityEngine;
+
+public class Nivel1 : MonoBehaviour {
+
+	private BoxCollider2D presionar;
+	/// <summary>
+	/// nivelUno stays true once set, and Nivel2 uses it to enable its own collider.
+	/// </summary>
+	public static bool nivelUno;
+	public static bool gOverUno  = false;
+	public static bool nivel = false;
+
+	public Font letra;
+
+	// Use this for initialization
+	void Start () {
+		//para que detecte la pantalla
+		presionar = GetComponent<BoxCollider2D> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		tocandoPantalla ();
+	}
+	//funcion tocado pantalla
+	void tocandoPantalla(){
+		//Variable cuenta de tocando pantalla es cero (cuenta los dedos)
+		int tocando = 0;
+		
+		//para conocer cada uno de los dedos en el array
+		foreach (Touch dedo in Input.touches) {
+			if(dedo.phase != TouchPhase.Canceled && dedo.phase != TouchPhase.Ended){
+				tocando++;
+			}
+		}
+
+		//si debo tocar la pantalla o el mouse de la computadora
+		if(tocando > 0 | Input.GetMouseButton(0)){
+			//convertimos la posicion de la camara en un punto de mundo 2d
+			Vector3 screenToWorldPointPosition = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			//creando un nuevo vector 2 
+			Vector2 tocamos = new Vector2(screenToWorldPointPosition.x, screenToWorldPointPosition.y);
+
+			//para que detecte el toque con el collider
+			bool presionando = presionar.OverlapPoint(tocamos);
+
+			//si presiona nos mandara a la escena deseada
+			if(presionando){
+				// The press only opens the dialog; audio plays on every frame the press lasts.
+				nivel = true; 
+				audio.Play();
+			}
+		}
+	}
+	void OnGUI(){
+
+		// The font is set on the shared GUI skin, so it also affects other OnGUI drawing that uses
+		// the same skin.
+		GUI.skin.box.font = letra;
+		GUI.skin.button.font = letra;
+		
+		if (nivel) {
+			GUI.Box(new Rect(Screen.width/2-140, Screen.height/2-100, 220,25),"Quieres Ir con el Arbol??");	
+			
+			if(GUI.Button(new Rect(Screen.width/2-100, Screen.height/2-70, 150,50),"Si")){
+				
+				//declaramos las variables para que pasen y no nos salga "GameOver"
+				nivelUno = true;
+				// Only this level's gOver flag is left true, so SpawnImagen shows the level one
+				// game-over image.
+				Nivel2.gOverDos = false;
+				Nivel3.gOverTres = false;
+				Nivel4.gOverCuatro = false;
+				Nivel5.gOverCinco = false;
+				Nivel6.gOverSeis = false;
+				Nivel7.gOverSiete = false; 
+				Nivel8.gOverOcho = false;
+				Nivel9.gOverNueve = false;
+				Nivel10.gOverDiez = false;
+				// These statics outlive scene loads, so every value the level reads must be reset
+				// here before LoadLevel.
+				gOverUno = true;
+
+				ControlAxel.transformacion = false; //no hay transformacion
+				ControlAxel.pasaLvl = false; //no pasa nivel
+				ControlAxel.gano = false; //no gano
+				ControlVidaAxel.indicador = 0; //la imagen es la de puntero (MAGICA)
+				ControlAxel.aguante = 10; //aguanta lo que el valor marque
+				ControlAxel.desbloquea = false; //no desbloquea nivel
+				ControlVidaArbol.indicador = 0; //puntero
+				Arbol.vidaArbol = 10; //aguanta lo que el valor marque
+				GameManager.puntaje = 0; //el puntaje vuelve a cero
+				GameManager.intentosVidas = 3; //vuelven las vidas a 3
+				TiempoJuego.timer = 120; //reinicia el tiempo aal valor enviado
+
+				// The dialog is hidden before the load so it is not drawn again.
+				nivel= false; //se desaparece
+				
+				Application.LoadLevel("Nivel1");
+			}
+			
+			if(GUI.Button(new Rect(Screen.width/2-100, Screen.height/2-1, 150,50),"No")){
+				nivel= false; //se desaparece
+				
+			}
+			
+		}
+	}
+}
