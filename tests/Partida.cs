@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+// The scripts and the stand-in keep static state: the tests run one at a time.
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+/// <summary>
+/// A start of the program: the example's interpreter over a save folder, with the scripts' static
+/// fields as a new process has them.
+/// </summary>
+public sealed class Partida : IDisposable {
+
+	static Dictionary<FieldInfo, object> iniciales;
+	public readonly string Carpeta;
+	public Interprete Juego;
+
+	public Partida (int semilla = 1) {
+		Carpeta = Directory.CreateTempSubdirectory ("axel").FullName;
+		Iniciar (semilla);
+	}
+
+	// The next start of the program, with the same save folder.
+	public void Iniciar (int semilla = 1) {
+		if (iniciales == null)
+			iniciales = typeof (GameManager).Assembly.GetTypes ().SelectMany (t => t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)).Where (f => !f.IsLiteral && !f.IsInitOnly).ToDictionary (f => f, f => f.GetValue (null));
+		foreach (KeyValuePair<FieldInfo, object> campo in iniciales)
+			campo.Key.SetValue (null, campo.Value);
+		Juego = new Interprete (Carpeta, semilla);
+		Juego.Tomar ();
+	}
+
+	// Runs the commands; gives all they printed.
+	public string Correr (params string[] ordenes) {
+		return string.Concat (ordenes.Select (Juego.Ejecutar));
+	}
+
+	// The show line of the first live object with that name, or null.
+	public string Objeto (string nombre) {
+		return Juego.Ejecutar ("show").Split ('\n').FirstOrDefault (l => l.StartsWith (nombre + " ("));
+	}
+
+	// From the menu, a new game on the map, then levels 1 to n chosen in turn and left through the pause.
+	public void ElegirHasta (int n) {
+		Correr ("tap JuegoNuevo");
+		for (int i = 1; i <= n; i++)
+			Correr ("tap Nivel" + i, "click Si", "key p", "click Volver al Mapa");
+	}
+
+	public void Dispose () {
+		Directory.Delete (Carpeta, true);
+	}
+}
