@@ -128,8 +128,15 @@ public class btnGuardar : MonoBehaviour {
 			// throws SerializationException.
 			bf.Binder = new SoloDatosBinder();
 			FileStream archivo = File.Open(rutaArchivo, FileMode.Open);
-			// A corrupt or foreign file throws here, before any static value has been changed.
-			DatosAGuardar datos = (DatosAGuardar)bf.Deserialize(archivo);
+			// A corrupt or foreign file throws here, before any static value has been changed; the
+			// file is closed first, so that a later save can write it.
+			DatosAGuardar datos;
+			try{
+				datos = (DatosAGuardar)bf.Deserialize(archivo);
+			}
+			finally{
+				archivo.Close();
+			}
 			
 			GameManager.puntajeGlobal = datos.puntuacionMaxima;
 
