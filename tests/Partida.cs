@@ -38,9 +38,14 @@ public sealed class Partida : IDisposable {
 		return string.Concat (ordenes.Select (Juego.Ejecutar));
 	}
 
-	// The show line of the first live object with that name, or null.
-	public string Objeto (string nombre) {
-		return Juego.Ejecutar ("show").Split ('\n').FirstOrDefault (l => l.StartsWith (nombre + " ("));
+	// The show line of the first live object with that name (and that text), or null.
+	public string Objeto (string nombre, string texto = "") {
+		return Juego.Ejecutar ("show").Split ('\n').FirstOrDefault (l => l.StartsWith (nombre + " (") && l.Contains (texto));
+	}
+
+	// How many live objects have that name.
+	public int Cuantos (string nombre) {
+		return Juego.Ejecutar ("show").Split ('\n').Count (l => l.StartsWith (nombre + " ("));
 	}
 
 	// From the menu, a new game on the map, then levels 1 to n chosen in turn and left through the pause.
@@ -48,6 +53,21 @@ public sealed class Partida : IDisposable {
 		Correr ("tap JuegoNuevo");
 		for (int i = 1; i <= n; i++)
 			Correr ("tap Nivel" + i, "click Si", "key p", "click Volver al Mapa");
+	}
+
+	// Plays on for about a second a round: five taps on Disparo, then four shots with the key.
+	public string Pelear (int rondas) {
+		string salida = "";
+		for (int i = 0; i < rondas; i++)
+			salida += Correr ("tap Disparo", "tap Disparo", "tap Disparo", "tap Disparo", "tap Disparo", "key right", "wait 0.2", "key right", "wait 0.2", "key right", "wait 0.2", "key right", "wait 0.2");
+		return salida;
+	}
+
+	// Runs a quarter of a second at a time, for up to 'segundos', until the object shows with that text.
+	public string Esperar (string nombre, string texto = "", double segundos = 60) {
+		for (double t = 0; t < segundos && Objeto (nombre, texto) == null; t += 0.25)
+			Correr ("wait 0.25");
+		return Objeto (nombre, texto);
 	}
 
 	public void Dispose () {

@@ -37,7 +37,8 @@ namespace UnityEngine {
 			return new Vector3 (a.x * f, a.y * f, a.z * f);
 		}
 		public override string ToString () {
-			return string.Format (CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##})", x, y);
+			// Rounded, and without a sign on zero.
+			return string.Format (CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##})", Math.Round (x, 2) + 0, Math.Round (y, 2) + 0);
 		}
 	}
 

@@ -1,0 +1,147 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+// Jobs 7 to 10 and 14 in levels one to nine.
+public class NivelTests {
+
+	[Fact]
+	public void Axel_se_mueve_dispara_y_los_enemigos_pelean () {
+		using (Partida p = new Partida ()) {
+			p.ElegirHasta (0);
+			Assert.Contains ("[Label] Tiempo: 120", p.Correr ("tap Nivel1", "click Si"));
+			p.Correr ("key w 30");
+			Assert.StartsWith ("Axel (-6, 1.5)", p.Objeto ("Axel"));
+			Assert.NotNull (p.Objeto ("Poder(Clone)"));
+			p.Correr ("tap Abajo");
+			Assert.StartsWith ("Axel (-6, 1.45)", p.Objeto ("Axel"));
+			p.Correr ("key s 29", "key right");
+			Assert.StartsWith ("Axel (-6, 0)", p.Objeto ("Axel"));
+			Assert.NotNull (p.Objeto ("Flama(Clone)"));
+			Assert.Contains ("[Log] tiempo 80", p.Correr ("hold Cargada 81"));
+			Assert.NotNull (p.Objeto ("FlamaC(Clone)"));
+			Assert.NotNull (p.Esperar ("Enemigo(Clone)", "anim=Muerto", 3));
+			int tiempo = Tiempo (p.Correr ("wait 1"));
+			Assert.Equal (tiempo - 1, Tiempo (p.Correr ("wait 1")));
+			Assert.DoesNotContain ("\"Score: 0\"", p.Objeto ("Puntaje"));
+			Assert.DoesNotContain ("vidaAxel9", p.Objeto ("VidaAxel"));
+		}
+	}
+
+	static int Tiempo (string salida) {
+		return int.Parse (Regex.Match (salida, @"\[Label\] Tiempo: (\d+)").Groups [1].Value);
+	}
+
+	// The health that a bar's sprite shows: sprite n is health n + 1.
+	static int Vida (string barra) {
+		return int.Parse (Regex.Match (barra, @"sprite=vida\w+?(\d+)$").Groups [1].Value) + 1;
+	}
+
+	static float Y (string linea) {
+		return float.Parse (Regex.Match (linea, @", (-?[\d.]+)\)").Groups [1].Value, System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+	[Fact]
+	public void La_tecla_da_cuatro_flamas_y_el_boton_cinco_antes_de_esperar () {
+		using (Partida p = new Partida ()) {
+			p.ElegirHasta (0);
+			p.Correr ("tap Nivel1", "click Si", "wait 1");
+			for (int i = 0; i < 6; i++)
+				p.Correr ("key right");
+			Assert.Equal (4, p.Cuantos ("Flama(Clone)"));
+			for (int i = 0; i < 7; i++)
+				p.Correr ("tap Disparo");
+			Assert.Equal (9, p.Cuantos ("Flama(Clone)"));
+		}
+	}
+
+	[Fact]
+	public void Al_acabar_el_tiempo_la_piedra_transforma_a_Axel_y_abre_el_siguiente_nivel () {
+		using (Partida p = new Partida ()) {
+			p.ElegirHasta (0);
+			p.Correr ("tap Nivel1", "click Si", "wait 0.1");
+			Assert.NotNull (p.Objeto ("DialogoUno(Clone)"));
+			string juego = p.Pelear (125);
+			Assert.Contains ("[Label] Tiempo: 0", juego);
+			Assert.Null (p.Objeto ("Enemigo(Clone)"));
+			Assert.Null (p.Objeto ("Poder(Clone)"));
+			Assert.NotNull (p.Objeto ("Piedra(Clone)"));
+			string transformado = p.Correr ("key w 40");
+			Assert.Contains ("[Button] Continuar", transformado);
+			Assert.Contains ("Transforma", p.Objeto ("Axel"));
+			float puntaje = GameManager.puntaje;
+			Assert.Contains ("[escena] Mapa", p.Correr ("click Continuar"));
+			Assert.Equal (puntaje, GameManager.puntajeGlobal);
+			Assert.Null (p.Objeto ("DesbloDos"));
+			p.Correr ("tap Nivel1", "click Si", "key p", "click Volver al Mapa");
+			Assert.Null (p.Objeto ("DesbloDos"));
+			Assert.NotNull (p.Objeto ("DesbloTres"));
+		}
+	}
+
+	[Fact]
+	public void En_el_nivel_seis_la_piedra_sale_con_vida_siete_y_da_flamas_rojas () {
+		using (Partida p = new Partida ()) {
+			p.ElegirHasta (5);
+			p.Correr ("tap Nivel6", "click Si");
+			Assert.NotNull (p.Esperar ("Piedra(Clone)", "tag=piedraSeis", 20));
+			Assert.True (Vida (p.Objeto ("VidaAxel")) <= 7 || Vida (p.Objeto ("VidaArbol")) <= 7);
+			p.Correr ("key w 40", "tap Disparo");
+			Assert.NotNull (p.Objeto ("FlamaRoja(Clone)", "tag=flamaGrande"));
+			p.Correr ("key s 40");
+			Assert.NotNull (p.Esperar ("Tortuga(Clone)", "", 10));
+			p.Pelear (120);
+			Assert.Contains ("[escena] Mapa", p.Correr ("click Continuar"));
+			Assert.Null (p.Objeto ("DesbloSiete"));
+		}
+	}
+
+	[Fact]
+	public void El_nivel_nueve_dura_140_y_su_spawn_sube_y_baja () {
+		using (Partida p = new Partida ()) {
+			p.ElegirHasta (8);
+			Assert.Contains ("[Label] Tiempo: 140", p.Correr ("tap Nivel9", "click Si"));
+			float[] y = new float[4];
+			double[] esperas = { 1, 2, 1.5, 1 };
+			for (int i = 0; i < 4; i++) {
+				p.Correr ("wait " + esperas [i]);
+				y [i] = Y (p.Objeto ("SpawnMovil"));
+			}
+			Assert.True (y [0] > 1.9f && y [1] < y [0], "sube hasta Tope y baja");
+			Assert.True (y [2] < -2.5f && y [3] > y [2], "baja hasta Suelo y sube");
+			Assert.Contains (p.Juego.Ejecutar ("show").Split ('\n'), l => l.StartsWith ("Enemigo(Clone)") && Y (l) != 0);
+		}
+	}
+
+	[Fact]
+	public void En_el_nivel_dos_las_nubes_tiran_bolas_rosas () {
+		using (Partida p = new Partida ()) {
+			p.ElegirHasta (1);
+			p.Correr ("tap Nivel2", "click Si");
+			Assert.NotNull (p.Esperar ("BolaRosa(Clone)", "tag=poderEne", 10));
+			Assert.NotNull (p.Objeto ("Nube(Clone)", "tag=Enemigo"));
+		}
+	}
+
+	// The mine, the village and the castle follow the tree's health (5 and 1) and the win.
+	[Theory]
+	[InlineData (4, "Mina", null, "vidaMina0", "vidaMina1")]
+	[InlineData (5, "Aldea", "vidaAldea0", "vidaAldea1", "vidaAldea2")]
+	[InlineData (7, "Castillo", "vidaCastillo0", "vidaCastillo1", "vidaCastillo2")]
+	public void El_lugar_del_nivel_cambia_con_el_arbol_y_al_ganar (int nivel, string lugar, string conCinco, string conUno, string alGanar) {
+		using (Partida p = new Partida ()) {
+			p.ElegirHasta (nivel - 1);
+			p.Correr ("tap Nivel" + nivel, "click Si", "key w 40");
+			foreach (int vida in new [] { 5, 1 }) {
+				while (Vida (p.Objeto ("VidaArbol")) > vida)
+					p.Correr ("wait 0.25");
+				string esperado = vida == 5 ? conCinco : conUno;
+				if (esperado != null)
+					Assert.EndsWith ("sprite=" + esperado, p.Objeto (lugar));
+			}
+			p.Correr ("key p", "click Reiniciar Partida");
+			p.Pelear (122);
+			p.Correr ("key w 40");
+			Assert.EndsWith ("sprite=" + alGanar, p.Objeto (lugar).Replace (" audio", ""));
+		}
+	}
+}
