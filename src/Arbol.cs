@@ -11,8 +11,7 @@ public class Arbol : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D colision){
 		
 		if(colision.tag=="poderEne" ){
-			// Static and never floored at zero; a double hit can pass 0 and skip the death check
-			// below.
+			// Static and never floored at zero; a double hit can take it below 0.
 			vidaArbol--;
 			herido=true;
 		}
@@ -32,8 +31,8 @@ public class Arbol : MonoBehaviour {
 			animacion.SetBool("Herido",herido);
 			herido=false;
 		}
-		// Exactly zero only, so values below zero never set muerto.
-		if(vidaArbol==0){
+		// At zero or below, as a double hit in one frame can pass zero.
+		if(vidaArbol<=0){
 			muerto=true;
 		}
 	}
