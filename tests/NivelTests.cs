@@ -60,8 +60,12 @@ public class NivelTests {
 			p.ElegirHasta (0);
 			p.Correr ("tap Nivel1", "click Si", "wait 0.1");
 			Assert.NotNull (p.Objeto ("DialogoUno(Clone)"));
-			string juego = p.Pelear (125);
-			Assert.Contains ("[Label] Tiempo: 0", juego);
+			int tiempo;
+			do
+				tiempo = Tiempo (p.Pelear (1));
+			while (tiempo > 3);
+			Assert.NotNull (p.Esperar ("DialogoDos(Clone)", "", 6));
+			Assert.Contains ("[Label] Tiempo: 0", p.Pelear (3));
 			Assert.Null (p.Objeto ("Enemigo(Clone)"));
 			Assert.Null (p.Objeto ("Poder(Clone)"));
 			Assert.NotNull (p.Objeto ("Piedra(Clone)"));

@@ -40,11 +40,8 @@ namespace UnityEngine {
 		// Live objects of the scene, in creation order.
 		public static IEnumerable<GameObject> Objetos { get { return objetos; } }
 
+		// A new start: the first scene is opened after it.
 		public static void Iniciar (string rutaDatos) {
-			objetos.Clear ();
-			llamadas.Clear ();
-			destrucciones.Clear ();
-			tocando.Clear ();
 			Escenas.Clear ();
 			Dibujado.Clear ();
 			tiempo = 0;
@@ -66,7 +63,6 @@ namespace UnityEngine {
 			llamadas.Clear ();
 			destrucciones.Clear ();
 			tocando.Clear ();
-			Application.loadedLevelName = escena;
 			Escenas [escena] ();
 			Camera.main = objetos.Select (o => o.GetComponent<Camera> ()).FirstOrDefault (c => c != null);
 			CambioEscena = true;

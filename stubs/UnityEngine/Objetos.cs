@@ -15,11 +15,8 @@ namespace UnityEngine {
 		/// The object goes at the end of the first frame at or after now + t; the earliest request wins.
 		/// </summary>
 		public static void Destroy (Object obj, float t) {
-			GameObject go = obj as GameObject;
-			if (go == null && obj is Component)
-				go = ((Component)obj).gameObject;
-			if (go != null)
-				Motor.PedirDestruccion (go, t);
+			if (obj is GameObject)
+				Motor.PedirDestruccion ((GameObject)obj, t);
 		}
 
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
@@ -36,7 +33,7 @@ namespace UnityEngine {
 		public GameObject (string name) {
 			this.name = name;
 			transform = new Transform ();
-			Agregar (transform);
+			transform.gameObject = this;
 			Motor.objetos.Add (this);
 		}
 
@@ -46,14 +43,9 @@ namespace UnityEngine {
 
 		public Component AddComponent (Type componentType) {
 			Component c = (Component)Activator.CreateInstance (componentType);
-			Agregar (c);
-			return c;
-		}
-
-		internal void Agregar (Component c) {
 			c.gameObject = this;
-			if (c != transform)
-				componentes.Add (c);
+			componentes.Add (c);
+			return c;
 		}
 
 		public T GetComponent<T> () where T : class {
@@ -61,7 +53,7 @@ namespace UnityEngine {
 				if (c is T)
 					return c as T;
 			}
-			return transform as T;
+			return null;
 		}
 	}
 

@@ -66,7 +66,6 @@ namespace UnityEngine {
 
 	public static class Application {
 		public static string persistentDataPath { get; internal set; }
-		public static string loadedLevelName { get; internal set; }
 
 		// The last call in a frame wins; the scene changes at the end of the frame.
 		public static void LoadLevel (string name) {
