@@ -255,10 +255,8 @@ public static class Escenas {
 		return o;
 	}
 
-	static BoxCollider2D Caja (GameObject o, float ancho = 1, float alto = 1) {
-		BoxCollider2D caja = o.AddComponent<BoxCollider2D> ();
-		caja.size = new Vector2 (ancho, alto);
-		return caja;
+	static void Caja (GameObject o, float ancho = 1, float alto = 1) {
+		o.AddComponent<BoxCollider2D> ().size = new Vector2 (ancho, alto);
 	}
 
 	// Adds a script; its Animator, Font and GUIStyle fields get the object's Animator, the font and a style.
