@@ -7,8 +7,7 @@ public class NivelTests {
 	[Fact]
 	public void Axel_se_mueve_dispara_y_los_enemigos_pelean () {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (0);
-			Assert.Contains ("[Label] Tiempo: 120", p.Correr ("tap Nivel1", "click Si"));
+			Assert.Contains ("[Label] Tiempo: 120", p.Entrar (1));
 			p.Correr ("key w 30");
 			Assert.StartsWith ("Axel (-6, 1.5)", p.Objeto ("Axel"));
 			Assert.NotNull (p.Objeto ("Poder(Clone)"));
@@ -43,8 +42,8 @@ public class NivelTests {
 	[Fact]
 	public void La_tecla_da_cuatro_flamas_y_el_boton_cinco_antes_de_esperar () {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (0);
-			p.Correr ("tap Nivel1", "click Si", "wait 1");
+			p.Entrar (1);
+			p.Correr ("wait 1");
 			for (int i = 0; i < 6; i++)
 				p.Correr ("key right");
 			Assert.Equal (4, p.Cuantos ("Flama(Clone)"));
@@ -57,8 +56,8 @@ public class NivelTests {
 	[Fact]
 	public void Al_acabar_el_tiempo_la_piedra_transforma_a_Axel_y_abre_el_siguiente_nivel () {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (0);
-			p.Correr ("tap Nivel1", "click Si", "wait 0.1");
+			p.Entrar (1);
+			p.Correr ("wait 0.1");
 			Assert.NotNull (p.Objeto ("DialogoUno(Clone)"));
 			int tiempo;
 			do
@@ -85,8 +84,7 @@ public class NivelTests {
 	[Fact]
 	public void En_el_nivel_seis_la_piedra_sale_con_vida_siete_y_da_flamas_rojas () {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (5);
-			p.Correr ("tap Nivel6", "click Si");
+			p.Entrar (6);
 			Assert.NotNull (p.Esperar ("Piedra(Clone)", "tag=piedraSeis", 20));
 			Assert.True (Vida (p.Objeto ("VidaAxel")) <= 7 || Vida (p.Objeto ("VidaArbol")) <= 7);
 			p.Correr ("key w 40", "tap Disparo");
@@ -102,8 +100,7 @@ public class NivelTests {
 	[Fact]
 	public void El_nivel_nueve_dura_140_y_su_spawn_sube_y_baja () {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (8);
-			Assert.Contains ("[Label] Tiempo: 140", p.Correr ("tap Nivel9", "click Si"));
+			Assert.Contains ("[Label] Tiempo: 140", p.Entrar (9));
 			float[] y = new float[4];
 			double[] esperas = { 1, 2, 1.5, 1 };
 			for (int i = 0; i < 4; i++) {
@@ -119,8 +116,7 @@ public class NivelTests {
 	[Fact]
 	public void En_el_nivel_dos_las_nubes_tiran_bolas_rosas () {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (1);
-			p.Correr ("tap Nivel2", "click Si");
+			p.Entrar (2);
 			Assert.NotNull (p.Esperar ("BolaRosa(Clone)", "tag=poderEne", 10));
 			Assert.NotNull (p.Objeto ("Nube(Clone)", "tag=Enemigo"));
 		}
@@ -133,8 +129,8 @@ public class NivelTests {
 	[InlineData (7, "Castillo", "vidaCastillo0", "vidaCastillo1", "vidaCastillo2")]
 	public void El_lugar_del_nivel_cambia_con_el_arbol_y_al_ganar (int nivel, string lugar, string conCinco, string conUno, string alGanar) {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (nivel - 1);
-			p.Correr ("tap Nivel" + nivel, "click Si", "key w 40");
+			p.Entrar (nivel);
+			p.Correr ("key w 40");
 			foreach (int vida in new [] { 5, 1 }) {
 				while (Vida (p.Objeto ("VidaArbol")) > vida)
 					p.Correr ("wait 0.25");

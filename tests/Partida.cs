@@ -63,6 +63,12 @@ public sealed class Partida : IDisposable {
 		return salida;
 	}
 
+	// Levels before n chosen in turn, then level n entered through its marker's "Si".
+	public string Entrar (int n) {
+		ElegirHasta (n - 1);
+		return Correr ("tap Nivel" + n, "click Si");
+	}
+
 	// Runs a quarter of a second at a time, for up to 'segundos', until the object shows with that text.
 	public string Esperar (string nombre, string texto = "", double segundos = 60) {
 		for (double t = 0; t < segundos && Objeto (nombre, texto) == null; t += 0.25)

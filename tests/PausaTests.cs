@@ -8,8 +8,8 @@ public class PausaTests {
 	[Fact]
 	public void La_pausa_congela_el_nivel_y_reanuda_reinicia_o_vuelve_al_mapa () {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (0);
-			p.Correr ("tap Nivel1", "click Si", "wait 2");
+			p.Entrar (1);
+			p.Correr ("wait 2");
 			string pausa = p.Correr ("key p");
 			Assert.Contains ("[Button] Reiniciar Partida", pausa);
 			Assert.Contains ("[Button] Volver al Mapa", pausa);
@@ -61,8 +61,8 @@ public class PausaTests {
 	[Fact]
 	public void El_arbol_que_pasa_de_cero_en_un_cuadro_tambien_muestra_la_imagen () {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (0);
-			p.Correr ("tap Nivel1", "click Si", "key w 40");
+			p.Entrar (1);
+			p.Correr ("key w 40");
 			Arbol.vidaArbol = 1;
 			Transform poder = Motor.Objetos.First (o => o.name == "Spawn").GetComponent<SpawnEnemigos> ().EnemigoPrefab.GetComponent<Enemigo> ().PoderEnemigoPrefab;
 			Object.Instantiate (poder, new Vector3 (-8, 0, 0), new Quaternion ());

@@ -33,8 +33,8 @@ public class ReyTests {
 	[Fact]
 	public void El_rey_dispara_segun_su_vida () {
 		using (Partida p = new Partida ()) {
-			p.ElegirHasta (9);
-			p.Correr ("tap Nivel10", "click Si", "key s 80");
+			p.Entrar (10);
+			p.Correr ("key s 80");
 			Assert.NotNull (p.Esperar ("TorpedoRojo(Clone)", "", 20));
 			Assert.NotNull (p.Esperar ("BalaRojaDerecho(Clone)", "tag=BalaRoja", 2));
 			Assert.Equal (new [] { 1, 1, 0 }, new [] { "BalaRojaArriba(Clone)", "BalaRojaAbajo(Clone)", "BalaUno(Clone)" }.Select (p.Cuantos));
