@@ -39,6 +39,8 @@ public class BtnAbajo : MonoBehaviour {
 			bool pressCheck = presionar.OverlapPoint(touchPos);
 			if (pressCheck){
 				moviendoseAbajo = true;
+			}else{
+				moviendoseAbajo = false;
 			}
 		}else{
 			moviendoseAbajo = false;

@@ -39,6 +39,8 @@ public class BtnArriba : MonoBehaviour {
 			bool pressCheck = presionar.OverlapPoint(touchPos);
 			if (pressCheck){
 				moviendoseArriba = true;
+			}else{
+				moviendoseArriba = false;
 			}
 		}else{
 			moviendoseArriba = false;

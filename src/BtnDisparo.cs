@@ -41,6 +41,9 @@ public class BtnDisparo : MonoBehaviour {
 			if (pressCheck){
 				dispara = true;
 				numFlama++;
+			}else{
+				numFlama = 0;
+				dispara=false;
 			}
 		}else{
 			numFlama = 0;

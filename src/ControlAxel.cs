@@ -164,19 +164,23 @@ public class ControlAxel : MonoBehaviour {
 		//Este es el nivel 9
 		if (GameManager.nivelNueve) {
 			animacion.SetBool ("Gano", gano);
-		} else {
+		} else if (!GameManager.nivelOcho) {
 			animacion.SetBool ("Gano", gano);
 			gano = false;
 		}
 
 		//Este es el nivel 10
-		if (Rey.huye) {
+		// Rey.huye outlives level ten, so only level ten reads it.
+		if (Rey.huye && Nivel10.gOverDiez) {
 				gano = true;
 				animacion.SetBool ("Gano", gano);
 				pasaLvl = true;
 		}
-		gano = false;
-		animacion.SetBool ("Gano", gano);
+		// From level eight on the win stays; before it, it is sent once.
+		if (!GameManager.nivelOcho) {
+			gano = false;
+			animacion.SetBool ("Gano", gano);
+		}
 
 		//Disparo por parte de la bolita
 		//--------------------------------------------------------------------

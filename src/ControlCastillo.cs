@@ -23,9 +23,12 @@ public class ControlCastillo : MonoBehaviour
 		}
 		else if(ControlAxel.gano)
 		{
-			audio.clip = ganeAudio;
-			audio.loop = false;
-			audio.Play();
+			// Started once: a Play every frame would restart the clip.
+			if(audio.clip != ganeAudio){
+				audio.clip = ganeAudio;
+				audio.loop = false;
+				audio.Play();
+			}
 			spriteRenderer.sprite = vidaArbol[2];
 		}
 		if (ControlAxel.transformacion)

@@ -10,12 +10,11 @@ public class EnemigoNube : MonoBehaviour {
 	private float rand;
 	public Animator animacion;
 	/// <summary>
-	/// Static, so speed, health and the attack latch are shared by every cloud at once; one cloud
-	/// stopping or dying affects all others.
+	/// Each cloud's own speed, health and attack latch.
 	/// </summary>
-	public static int velocidad=1;
-	public static int vida=7;
-	public static int unAtaque=1;
+	public int velocidad=1;
+	public int vida=7;
+	public int unAtaque=1;
 
 
 	void Awake () {
@@ -76,8 +75,7 @@ public class EnemigoNube : MonoBehaviour {
 			velocidad=0;
 			muerto=true;
 			animacion.SetBool ("Muerto",muerto);
-			// Health is reset to 7 here so the next cloud starts full, since vida is shared across
-			// instances.
+			// Health goes back to 7 as the cloud dies; it is destroyed a second later.
 			vida=7;
 			collider2D.enabled = false;
 			muerto=true;

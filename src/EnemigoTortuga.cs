@@ -10,11 +10,11 @@ public class EnemigoTortuga : MonoBehaviour {
 	private float rand;
 
 	/// <summary>
-	/// Static, shared by every turtle, like the cloud's fields.
+	/// Each turtle's own, like the cloud's fields.
 	/// </summary>
-	public static int velocidad=1;
-	public static int vida=7;
-	public static int unAtaque=1;
+	public int velocidad=1;
+	public int vida=7;
+	public int unAtaque=1;
 
 	void Awake () {
 		spawnPoder = transform.FindChild("SpawnPoder");

@@ -102,6 +102,17 @@ public class JuegoNuevo : MonoBehaviour {
 					Nivel10.nivelDiez=false;//reset bool
 					Nivel10.nivel=false;
 					Nivel10.gOverDiez=false;
+					ControlAxel.desbloquea=false;//reset de desbloqueos
+					ControlAxelLvlSeis.desbloquea=false;
+					GameManager.nivel2Desblo=false;
+					GameManager.nivel3Desblo=false;
+					GameManager.nivel4Desblo=false;
+					GameManager.nivel5Desblo=false;
+					GameManager.nivel6Desblo=false;
+					GameManager.nivel7Desblo=false;
+					GameManager.nivel8Desblo=false;
+					GameManager.nivel9Desblo=false;
+					GameManager.nivel10Desblo=false;
 
 					RegresarPrincipal.regreso=false;
 					// Loaded last so every static above is already reset when the map starts.

@@ -83,7 +83,7 @@ public class Nivel2 : MonoBehaviour {
 
 				//no late la imagen del "GameOver" no hay casos
 				ControlAxel.transformacion = false; //no hay transformacion
-				// pasaLvl is not reset here, unlike in levels one and four.
+				ControlAxel.pasaLvl = false; //no pasa nivel
 				ControlAxel.gano = false; //no gano
 				ControlVidaAxel.indicador = 0; //la imagen es la de puntero
 				ControlAxel.aguante = 10; //aguanta lo que el valor marque

@@ -198,7 +198,7 @@ public class Pause : MonoBehaviour
                     ControlVidaArbol.indicador = 0;
                     Arbol.vidaArbol = 10;
                     GameManager.puntaje = 0;
-                    TiempoJuego.timer = 120;
+                    TiempoJuego.timer = 140;
                     pauseEnabled = false;
                     Time.timeScale = 1;
                     AudioListener.volume = 1f;
@@ -208,10 +208,12 @@ public class Pause : MonoBehaviour
                 //Nivel10
                 if (GameManager.nivelDiez && GameManager.intentosVidas > 0)
                 {
-                    // Level ten resets only the player values, score and timer here; the tree
-                    // fields are left unchanged.
+                    // Level ten resets the player values, the king's health, score and timer
+                    // here; the tree fields are left unchanged.
                     ControlVidaAxel.indicador = 0;
                     ControlAxel.aguante = 10;
+                    ControlVidaRey.indicador = 0;
+                    Rey.vida = 42;
                     GameManager.puntaje = 0;
                     TiempoJuego.timer = 120;
                     pauseEnabled = false;

@@ -43,11 +43,12 @@ public class PauseTouch : MonoBehaviour
 
             //Variable que indica sobre el area tocada es o no el boton de PausaMenu
 			bool tapCheck=presionar.OverlapPoint(touch);
-			// The check runs every frame while the press is held, so the confirm sound restarts on
-			// each frame of contact.
+			// The check runs every frame while the press is held; the confirm sound starts only
+			// when it is not already playing.
 			if(tapCheck){
                 //Reproduce un sonido que confirma el toque del boton
-                audio.Play();
+                if (!audio.isPlaying)
+                    audio.Play();
                 //Secuencia en caso de que no se haya pausado (Touch1) el juego
                 if (pauseEnabled == false)
                 {
@@ -223,7 +224,7 @@ public class PauseTouch : MonoBehaviour
                     ControlVidaArbol.indicador = 0;
                     Arbol.vidaArbol = 10;
                     GameManager.puntaje = 0;
-                    TiempoJuego.timer = 120;
+                    TiempoJuego.timer = 140;
                     pauseEnabled = false;
                     Time.timeScale = 1;
                     AudioListener.volume = 1f;
@@ -235,9 +236,10 @@ public class PauseTouch : MonoBehaviour
                 {
                     ControlVidaAxel.indicador = 0;
                     ControlAxel.aguante = 10;
-                    // Level ten resets the Rey boss instead of the tree, with Rey.vida set to 32.
+                    // Level ten resets the Rey boss instead of the tree, with Rey.vida set to 42,
+                    // as choosing the level does.
                     ControlVidaRey.indicador = 0;
-                    Rey.vida = 32;
+                    Rey.vida = 42;
                     GameManager.puntaje = 0;
                     TiempoJuego.timer = 120;
                     pauseEnabled = false;

@@ -198,11 +198,11 @@ public class btnReintentar : MonoBehaviour {
 					ControlAxel.aguante = 10;
 					
 					ControlVidaRey.indicador = 0;
-					// Restarts the boss at 32, already in the machine gun phase, not at the
-					// starting value of 45; this level leaves the timer as it is.
-					Rey.vida = 32;
+					// Restarts the boss at 42 and the timer at 120, as choosing the level does.
+					Rey.vida = 42;
 					Rey.conteoBajaVida = 0;
 					GameManager.puntaje =0;
+					TiempoJuego.timer = 120;
 					Application.LoadLevel("Nivel10");
 				}
 				}

@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Text.RegularExpressions;
+using UnityEngine;
 using Xunit;
 
 // Jobs 7 to 10 and 14 in levels one to nine.
@@ -78,6 +80,22 @@ public class NivelTests {
 			p.Correr ("tap Nivel1", "click Si", "key p", "click Volver al Mapa");
 			Assert.Null (p.Objeto ("DesbloDos"));
 			Assert.NotNull (p.Objeto ("DesbloTres"));
+			// A new game over that save locks level two again.
+			p.Correr ("tap Guardar", "click Continuar");
+			p.Iniciar ();
+			Assert.Contains ("[escena] Mapa", p.Correr ("tap JuegoNuevo", "click Continuar"));
+			Assert.NotNull (p.Objeto ("DesbloDos"));
+		}
+	}
+
+	[Fact]
+	public void Al_ganar_el_nivel_ocho_Axel_se_queda_ganando () {
+		using (Partida p = new Partida ()) {
+			p.Entrar (8);
+			Assert.Contains ("[Label] Tiempo: 0", p.Pelear (125));
+			Assert.Contains ("Gano", p.Objeto ("Axel"));
+			p.Correr ("wait 1");
+			Assert.Contains ("Gano", p.Objeto ("Axel"));
 		}
 	}
 
@@ -110,6 +128,10 @@ public class NivelTests {
 			Assert.True (y [0] > 1.9f && y [1] < y [0], "sube hasta Tope y baja");
 			Assert.True (y [2] < -2.5f && y [3] > y [2], "baja hasta Suelo y sube");
 			Assert.Contains (p.Juego.Ejecutar ("show").Split ('\n'), l => l.StartsWith ("Enemigo(Clone)") && Y (l) != 0);
+			foreach (string pausa in new [] { "key p", "tap PausaTouch" }) {
+				p.Correr (pausa);
+				Assert.Contains ("[Label] Tiempo: 140", p.Correr ("click Reiniciar Partida"));
+			}
 		}
 	}
 
@@ -120,6 +142,60 @@ public class NivelTests {
 			Assert.NotNull (p.Esperar ("BolaRosa(Clone)", "tag=poderEne", 10));
 			Assert.NotNull (p.Objeto ("Nube(Clone)", "tag=Enemigo"));
 		}
+	}
+
+	// A finger that slides off a touch button while still down lets go of it.
+	[Fact]
+	public void El_dedo_que_sale_del_boton_lo_suelta () {
+		using (Partida p = new Partida ()) {
+			p.Entrar (1);
+			Deslizar ("Arriba");
+			Assert.StartsWith ("Axel (-6, 0.05)", p.Objeto ("Axel"));
+			Deslizar ("Abajo");
+			Assert.StartsWith ("Axel (-6, 0)", p.Objeto ("Axel"));
+			Deslizar ("Disparo");
+			Assert.Equal (1, p.Cuantos ("Flama(Clone)"));
+		}
+	}
+
+	// The pointer goes down on the button for a frame, then slides off it and stays down half a second.
+	static void Deslizar (string boton) {
+		Motor.Apuntar (Motor.Objetos.First (o => o.name == boton).transform.position, true);
+		for (int i = 0; i < 31; i++) {
+			Motor.Cuadro ();
+			Motor.Apuntar (new Vector3 (0, -2, 0), true);
+		}
+		Motor.Apuntar (Input.mousePosition, false);
+		Motor.Cuadro ();
+	}
+
+	// Each cloud and each turtle counts its own hits: four flames on one and three on another kill neither.
+	[Fact]
+	public void Cada_nube_y_cada_tortuga_lleva_sus_golpes () {
+		using (Partida p = new Partida ()) {
+			p.Entrar (2);
+			GameObject[] escena = Motor.Objetos.ToArray ();
+			SpawnEnemigos spawn = escena.First (o => o.name == "Spawn").GetComponent<SpawnEnemigos> ();
+			Transform flama = escena.First (o => o.name == "Axel").GetComponent<ControlAxel> ().flamaAxelPrefab;
+			Transform nube = escena.First (o => o.name == "Nubes").GetComponent<SpawnEnemy> ().EnemigoPrefab;
+			foreach (Transform enemigo in new [] { nube, spawn.TortugaPrefab }) {
+				string nombre = enemigo.gameObject.name + "(Clone)";
+				Object.Instantiate (enemigo, new Vector3 (0, 3, 0), new Quaternion ());
+				Object.Instantiate (enemigo, new Vector3 (3, 3, 0), new Quaternion ());
+				Flamas (flama, 0, 4);
+				Flamas (flama, 3, 3);
+				p.Correr ("wait 0.1");
+				Assert.Null (p.Objeto (nombre, "Muerto"));
+				Flamas (flama, 3, 4);
+				p.Correr ("wait 0.1");
+				Assert.Equal (1, p.Juego.Ejecutar ("show").Split ('\n').Count (l => l.StartsWith (nombre) && l.Contains ("Muerto")));
+			}
+		}
+	}
+
+	static void Flamas (Transform flama, float x, int cuantas) {
+		for (int i = 0; i < cuantas; i++)
+			Object.Instantiate (flama, new Vector3 (x, 3, 0), new Quaternion ());
 	}
 
 	// The mine, the village and the castle follow the tree's health (5 and 1) and the win.

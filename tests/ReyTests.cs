@@ -5,10 +5,14 @@ using Xunit;
 // Jobs 11 and 14 in level ten: the king, the Tumba's stone, the ending and the credits.
 public class ReyTests {
 
-	[Fact]
-	public void El_rey_pierde_vida_huye_y_Continuar_lleva_al_final_y_a_los_creditos () {
+	// After the ending, level two or three chosen again starts not yet passed.
+	[Theory]
+	[InlineData (2)]
+	[InlineData (3)]
+	public void El_rey_pierde_vida_huye_y_Continuar_lleva_al_final_y_a_los_creditos (int nivel) {
 		using (Partida p = new Partida ()) {
 			p.ElegirHasta (9);
+			p.Correr ("tap Guardar", "click Continuar");
 			Assert.Contains ("[Box] Quieres Ir con el Rey??", p.Correr ("tap Nivel10"));
 			Assert.Contains ("[escena] Nivel10", p.Correr ("click Si"));
 			Assert.EndsWith ("sprite=vidaRey0", p.Objeto ("VidaRey"));
@@ -24,8 +28,32 @@ public class ReyTests {
 			Assert.True (barras.Count > 5);
 			Assert.Contains ("Huye", p.Esperar ("Rey", "Huye", 3));
 			Assert.Null (p.Objeto ("Spawn"));
+			Assert.Contains ("Gano", p.Objeto ("Axel"));
 			Assert.Contains ("[escena] fin", p.Correr ("click Continuar"));
 			Assert.Contains ("[escena] Creditos", p.Correr ("tap Continuar"));
+			p.Correr ("tap Regresar", "tap Continuar", "tap Nivel" + nivel);
+			string otra = p.Correr ("click Si", "wait 1");
+			Assert.Contains ("[escena] Nivel" + nivel, otra);
+			Assert.DoesNotContain ("[Button] Continuar", otra);
+		}
+	}
+
+	// Restarting level ten, from either pause or after losing, gives the king back its health and the timer its 120.
+	[Fact]
+	public void Reiniciar_el_nivel_diez_devuelve_al_rey_su_vida () {
+		using (Partida p = new Partida ()) {
+			p.Entrar (10);
+			foreach (string pausa in new [] { "key p", "tap PausaTouch" }) {
+				Rey.vida = 34;
+				p.Correr ("wait 0.1");
+				Assert.EndsWith ("sprite=vidaRey2", p.Objeto ("VidaRey"));
+				p.Correr (pausa, "click Reiniciar Partida");
+				Assert.EndsWith ("sprite=vidaRey0", p.Objeto ("VidaRey"));
+			}
+			Assert.Contains ("[escena] GameOver", p.Correr ("wait 60"));
+			string otra = p.Correr ("tap Reintentar");
+			Assert.Contains ("[Label] Tiempo: 120", otra);
+			Assert.EndsWith ("sprite=vidaRey0", p.Objeto ("VidaRey"));
 		}
 	}
 
