@@ -188,7 +188,7 @@ public class NivelTests {
 				Assert.Null (p.Objeto (nombre, "Muerto"));
 				Flamas (flama, 3, 4);
 				p.Correr ("wait 0.1");
-				Assert.Equal (1, p.Juego.Ejecutar ("show").Split ('\n').Count (l => l.StartsWith (nombre) && l.Contains ("Muerto")));
+				Assert.Equal (1, p.Cuantos (nombre, "Muerto"));
 			}
 		}
 	}

@@ -45,7 +45,12 @@ public sealed class Partida : IDisposable {
 
 	// How many live objects have that name.
 	public int Cuantos (string nombre) {
-		return Juego.Ejecutar ("show").Split ('\n').Count (l => l.StartsWith (nombre + " ("));
+		return Cuantos (nombre, "");
+	}
+
+	// How many live objects have that name and that text.
+	public int Cuantos (string nombre, string texto) {
+		return Juego.Ejecutar ("show").Split ('\n').Count (l => l.StartsWith (nombre + " (") && l.Contains (texto));
 	}
 
 	// From the menu, a new game on the map, then levels 1 to n chosen in turn and left through the pause.
