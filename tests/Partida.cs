@@ -38,9 +38,14 @@ public sealed class Partida : IDisposable {
 		return string.Concat (ordenes.Select (Juego.Ejecutar));
 	}
 
+	// The show lines of the live objects with that name and that text.
+	IEnumerable<string> Lineas (string nombre, string texto) {
+		return Juego.Ejecutar ("show").Split ('\n').Where (l => l.StartsWith (nombre + " (") && l.Contains (texto));
+	}
+
 	// The show line of the first live object with that name (and that text), or null.
 	public string Objeto (string nombre, string texto = "") {
-		return Juego.Ejecutar ("show").Split ('\n').FirstOrDefault (l => l.StartsWith (nombre + " (") && l.Contains (texto));
+		return Lineas (nombre, texto).FirstOrDefault ();
 	}
 
 	// How many live objects have that name.
@@ -50,7 +55,7 @@ public sealed class Partida : IDisposable {
 
 	// How many live objects have that name and that text.
 	public int Cuantos (string nombre, string texto) {
-		return Juego.Ejecutar ("show").Split ('\n').Count (l => l.StartsWith (nombre + " (") && l.Contains (texto));
+		return Lineas (nombre, texto).Count ();
 	}
 
 	// From the menu, a new game on the map, then levels 1 to n chosen in turn and left through the pause.
