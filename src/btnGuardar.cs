@@ -163,8 +163,6 @@ public class btnGuardar : MonoBehaviour {
 			GameManager.nivel8Desblo = datos.nivel8Desblo;
 			GameManager.nivel9Desblo = datos.nivel9Desblo;
 			GameManager.nivel10Desblo = datos.nivel10Desblo;
-
-			archivo.Close();
 		}
 		else{
 			GameManager.puntajeGlobal = 0;
