@@ -2,7 +2,7 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 
-// Jobs 3, 5 and 6: the map, saving and loading.
+// The map: choosing a level, saving and loading, going back to the menu.
 public class MapaTests {
 
 	[Fact]

@@ -1,6 +1,6 @@
 using Xunit;
 
-// Jobs 1, 2 and 4: the menu.
+// The menu: new game, continue, credits and exit.
 public class MenuTests {
 
 	[Fact]

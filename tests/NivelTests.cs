@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Jobs 7 to 10 and 14 in levels one to nine.
+// Levels one to nine: playing, winning, levels six and nine, and the level pieces.
 public class NivelTests {
 
 	[Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 12 and 13: pause, game over and retries.
+// Pause, game over and retries.
 public class PausaTests {
 
 	[Fact]

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
-// Jobs 11 and 14 in level ten: the king, the Tumba's stone, the ending and the credits.
+// Level ten: the king, the Tumba's stone, the ending and the credits.
 public class ReyTests {
 
 	// After the ending, level two or three chosen again starts not yet passed.
